@@ -1,8 +1,8 @@
 #!/bin/bash
-# Click SpyTool's label; print the rect copied.
+# Click SpyTool's label; print the rect copied
 spy() {
-	mono src/bin/Debug/net48/SpyTool.exe 0 true $1 & sleep 5
-	xdotool mousemove 40 40 click 1; sleep 2
+	mono src/bin/Debug/net48/SpyTool.exe 0 true $1 &
+	xdotool search --sync --name SpyTool mousemove 40 40 click 1; sleep 2
 	xclip -o -selection clipboard; kill $!
 }
 a=$(spy false) b=$(spy true)
